@@ -24,12 +24,13 @@ for (int hit = 0; hit < 3; hit++) {
 
 // 2. Pedals
 var pedal = new GameObject("accelerator", typeof(RectTransform)).AddComponent<Accel_Brake_effect>();
+float Tilt() => MathF.Asin(pedal.transform.localRotation.x) * 360f / MathF.PI;
 pedal.AnimDown();
 Frames(0.25f);
-Console.WriteLine($"pedal pressed: tilt {MathF.Asin(pedal.transform.localRotation.x) * 360f / MathF.PI:0}");
+Console.WriteLine($"pedal pressed: tilt {Tilt():0}");
 pedal.AnimUp();
 Frames(0.25f);
-Console.WriteLine($"pedal released: tilt {MathF.Asin(pedal.transform.localRotation.x) * 360f / MathF.PI:0}");
+Console.WriteLine($"pedal released: tilt {Tilt():0}");
 
 // 3. Colour volumes
 var effect = Scenes.ColourCamera();

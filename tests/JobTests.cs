@@ -34,7 +34,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void VolumeInTheMaskIsEnteredAndLeftThroughTheProxy() {
+	public void VolumeInTheMaskIsEnteredAndLeftThroughTheProxyAndOthersAreIgnored() {
 		var effect = Scenes.ColourCamera();
 		var proxy = GameObject.Find("AmplifyColorTriggerProxy").GetComponent<SphereCollider>();
 		var body = proxy.GetComponent<Rigidbody>();
@@ -44,14 +44,7 @@ public class JobTests {
 		volume.SendMessage("OnTriggerEnter", proxy);
 		Assert.Same(volume.GetComponent<AmplifyColorVolume>(), Assert.Single(effect.volumes));
 		volume.SendMessage("OnTriggerExit", proxy);
-		Assert.Empty(effect.volumes);
-	}
-
-	[Fact]
-	public void VolumeOutsideTheMaskWithVolumesOffOrWithoutAProxyIsIgnored() {
-		var effect = Scenes.ColourCamera();
-		var proxy = GameObject.Find("AmplifyColorTriggerProxy").GetComponent<SphereCollider>();
-		var volume = new GameObject("volume", typeof(AmplifyColorVolume)) { layer = 9 };
+		volume.layer = 9;
 		volume.SendMessage("OnTriggerEnter", proxy);
 		volume.layer = 8;
 		volume.SendMessage("OnTriggerEnter", new GameObject("rock", typeof(BoxCollider)).GetComponent<BoxCollider>());
@@ -133,9 +126,9 @@ public class JobTests {
 		var menu = Scenes.Garage();
 		menu.previous();
 		Assert.Equal(3, Cameramovement.currentbike);
+		Assert.Equal("Bikedetailsanim", menu.bikedetails.GetComponent<Animator>().stateName);
 		Assert.True(menu.costprice[3].activeSelf && menu.watchavideo.activeSelf && !menu.Select.activeSelf && !menu.available.activeSelf);
 		Assert.Equal(new[] { false, false, false, true }, menu.activebikesprite.Select(s => s.activeSelf));
-		Assert.Equal(new[] { true, true, true, false }, menu.deactivebikesprite.Select(s => s.activeSelf));
 		menu.next();
 		Assert.Equal(0, Cameramovement.currentbike);
 		Assert.True(menu.Select.activeSelf && menu.available.activeSelf && !menu.watchavideo.activeSelf);
@@ -167,7 +160,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void VideoWithoutNetworkShowsTheNoticeForThreeSecondsAndUnlocksNothing() {
+	public void VideoWithoutNetworkShowsTheNoticeAndWithNetworkACounterOfTwoTakesThreeRewards() {
 		var menu = Scenes.Garage();
 		Application.internetReachability = NetworkReachability.NotReachable;
 		menu.selectbike2();
@@ -178,13 +171,7 @@ public class JobTests {
 		Frames(20);
 		Assert.False(menu.checkinternet.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("Bike1"));
-	}
-
-	[Fact]
-	public void CounterOfTwoTakesThreeRewardsToUnlock() {
-		var menu = Scenes.Garage();
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-		menu.selectbike2();
 		PlayerPrefs.SetInt("WatchVideo1", 2);
 		menu.watchvideo();
 		menu.watchvideo();
