@@ -52,10 +52,11 @@ Contact(volume2D, "OnTriggerExit2D", proxy2D.GetComponent<CircleCollider2D>());
 
 // 4. Garage
 var menu = Scenes.Garage();
+var details = menu.bikedetails.GetComponent<bikeDetailschange>();
 void Show(string step) {
 	int bike = Cameramovement.currentbike;
-	menu.bikedetails.GetComponent<bikeDetailschange>().bikeinfochange();
-	Console.WriteLine($"{step}: bike {bike} owned {PlayerPrefs.GetInt("Bike" + bike)}, coins {PlayerPrefs.GetInt("TotalCoins")}, price {Shown(menu.costprice)}, watchavideo {menu.watchavideo.activeSelf}, Select {menu.Select.activeSelf}, available {menu.available.activeSelf}, highlighted {Shown(menu.activebikesprite)}, details {Shown(menu.bikedetails.GetComponent<bikeDetailschange>().Bikedetails)}, click {menu.mmaudiosource.isPlaying}, camera {menu.transform.position}");
+	details.bikeinfochange();
+	Console.WriteLine($"{step}: bike {bike} owned {PlayerPrefs.GetInt("Bike" + bike)}, coins {PlayerPrefs.GetInt("TotalCoins")}, price {Shown(menu.costprice)}, watchavideo {menu.watchavideo.activeSelf}, Select {menu.Select.activeSelf}, available {menu.available.activeSelf}, highlighted {Shown(menu.activebikesprite)}, details {Shown(details.Bikedetails)}, click {menu.mmaudiosource.isPlaying}, camera {menu.transform.position}");
 }
 Show("menu entered");
 menu.previous();

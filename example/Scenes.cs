@@ -44,8 +44,9 @@ public static class Scenes {
 		menu.pricelist = new GameObject("pricelist", typeof(RectTransform), typeof(Animator));
 		menu.bikedetails = new GameObject("bikedetails", typeof(RectTransform), typeof(Animator), typeof(bikeDetailschange));
 		menu.bikedetails.GetComponent<bikeDetailschange>().Bikedetails = Ui("details", 4);
-		(menu.pos1, menu.pos2, menu.pos3, menu.pos4) = (new GameObject("pos1"), new GameObject("pos2"), new GameObject("pos3"), new GameObject("pos4"));
-		foreach (var pos in new[] { menu.pos1, menu.pos2, menu.pos3, menu.pos4 }) pos.transform.position = new Vector3(10f * (pos.name[3] - '1'), 2f, -5f);
+		var pos = Enumerable.Range(1, 4).Select(b => new GameObject("pos" + b)).ToArray();
+		for (int b = 0; b < 4; b++) pos[b].transform.position = new Vector3(10f * b, 2f, -5f);
+		(menu.pos1, menu.pos2, menu.pos3, menu.pos4) = (pos[0], pos[1], pos[2], pos[3]);
 		menu.speed = 5;
 		menu.mmaudiosource = menu.gameObject.AddComponent<AudioSource>();
 		menu.buttonclicksound = new AudioClip();
