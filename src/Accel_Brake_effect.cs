@@ -1,11 +1,5 @@
 using UnityEngine;
 
-#pragma warning disable 649
-#pragma warning disable 169
-#pragma warning disable 414
-#pragma warning disable 8618
-#nullable enable
-
 public class Accel_Brake_effect : MonoBehaviour {
     private bool GoDown;
 
@@ -33,7 +27,7 @@ public class Accel_Brake_effect : MonoBehaviour {
 
         // Applied every frame, even at rest, so the pedal always shows the current tilt about its
         // X axis.
-        base.transform.GetComponent<RectTransform>().localRotation = Quaternion.Euler(addval, 0f, 0f);
+        transform.GetComponent<RectTransform>().localRotation = Quaternion.Euler(addval, 0f, 0f);
     }
 
     public void AnimDown() {
