@@ -15,7 +15,7 @@ public class BonesBreakingScript : MonoBehaviour {
 	void Start () {
 		// Each spawn pays 100 coins and shows coin pop-up 0 or 1.
 		selectedcoin  = Random.Range(0,2);
-		GameObject imageboneUI = (GameObject)Instantiate(coinsUI[selectedcoin]);
+		GameObject imageboneUI = Instantiate(coinsUI[selectedcoin]);
 		PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")+100);
 		imageboneUI.transform.parent = GameObject.Find("Canvas").transform;
 	}
@@ -64,12 +64,12 @@ public class BonesBreakingScript : MonoBehaviour {
 				selectedcoin = Random.Range(0,2);
 			}
 
-			GameObject imageboneUI = (GameObject)Instantiate(coinsUI[selectedcoin]);
+			GameObject imageboneUI = Instantiate(coinsUI[selectedcoin]);
 			k++;
 			imageboneUI.transform.parent = GameObject.Find("mobileControls").transform;
 			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")+10);
 			Debug.Log("selectedbone"+selectedbone+j);
-			GameObject imageboneUI2 = (GameObject)Instantiate(boneUI[selectedbone]);
+			GameObject imageboneUI2 = Instantiate(boneUI[selectedbone]);
 			j++;
 			imageboneUI2.transform.parent = GameObject.Find("mobileControls").transform;
 			SoundManagerScript.sms.bonebreak(selectedclip);
