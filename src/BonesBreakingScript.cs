@@ -15,9 +15,9 @@ public class BonesBreakingScript : MonoBehaviour {
 	void Start () {
 		// Each spawn pays 100 coins and shows coin pop-up 0 or 1.
 		selectedcoin  = Random.Range(0,2);
-		GameObject imageboneUI = Instantiate(coinsUI[selectedcoin]);
+		GameObject imagecoinUI = Instantiate(coinsUI[selectedcoin]);
 		PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")+100);
-		imageboneUI.transform.parent = GameObject.Find("Canvas").transform;
+		imagecoinUI.transform.parent = GameObject.Find("Canvas").transform;
 	}
 	
 	void OnTriggerEnter (Collider col) {
@@ -64,14 +64,14 @@ public class BonesBreakingScript : MonoBehaviour {
 				selectedcoin = Random.Range(0,2);
 			}
 
-			GameObject imageboneUI = Instantiate(coinsUI[selectedcoin]);
+			GameObject imagecoinUI = Instantiate(coinsUI[selectedcoin]);
 			k++;
-			imageboneUI.transform.parent = GameObject.Find("mobileControls").transform;
+			imagecoinUI.transform.parent = GameObject.Find("mobileControls").transform;
 			PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")+10);
 			Debug.Log("selectedbone"+selectedbone+j);
-			GameObject imageboneUI2 = Instantiate(boneUI[selectedbone]);
+			GameObject imageboneUI = Instantiate(boneUI[selectedbone]);
 			j++;
-			imageboneUI2.transform.parent = GameObject.Find("mobileControls").transform;
+			imageboneUI.transform.parent = GameObject.Find("mobileControls").transform;
 			SoundManagerScript.sms.bonebreak(selectedclip);
 				// Limits the yell and slow motion to one per window. At 0.5 time scale, the 0.5 s
 				// Invoke lasts about 1 real second.

@@ -95,17 +95,17 @@ public int[] bikecost;
 }
 		// A value of 1 marks a bike as owned. Unset keys read 0, so bikes start locked.
 		if(PlayerPrefs.GetInt("Bike"+currentbike) == 1){
-			foreach (GameObject bikes in costprice)
+			foreach (GameObject price in costprice)
 {
-    bikes.SetActive(false);
+    price.SetActive(false);
 }
 			available.SetActive(true);
 			watchavideo.SetActive(false);
 			Select.SetActive(true);
 		}else{
-			foreach (GameObject bikes in costprice)
+			foreach (GameObject price in costprice)
 {
-    bikes.SetActive(false);
+    price.SetActive(false);
 }
 			costprice[currentbike].SetActive(true);
 			available.SetActive(false);
