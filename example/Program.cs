@@ -10,7 +10,7 @@ void Frames(float seconds) {
 	for (float t = 0f; t < seconds; t += 1f / 60f) Engine.Frame();
 }
 
-// 1. Ride
+// Ride
 var bones = Scenes.Ride();
 var sound = SoundManagerScript.sms;
 var car = GameObject.Find("Car");
@@ -22,7 +22,7 @@ for (int hit = 0; hit < 3; hit++) {
 	Console.WriteLine($"window over: i {bones.i}, timeScale {Time.timeScale}");
 }
 
-// 2. Pedals
+// Pedals
 var pedal = new GameObject("accelerator", typeof(RectTransform)).AddComponent<Accel_Brake_effect>();
 float Tilt() => MathF.Asin(pedal.transform.localRotation.x) * 360f / MathF.PI;
 pedal.AnimDown();
@@ -32,7 +32,7 @@ pedal.AnimUp();
 Frames(0.25f);
 Console.WriteLine($"pedal released: tilt {Tilt():0}");
 
-// 3. Colour volumes
+// Colour volumes
 var effect = Scenes.ColourCamera();
 var proxy = GameObject.Find("AmplifyColorTriggerProxy");
 var proxy2D = GameObject.Find("AmplifyColorTriggerProxy2D");
@@ -50,7 +50,7 @@ Contact(outside, "OnTriggerEnter", proxy.GetComponent<SphereCollider>());
 Contact(volume, "OnTriggerExit", proxy.GetComponent<SphereCollider>());
 Contact(volume2D, "OnTriggerExit2D", proxy2D.GetComponent<CircleCollider2D>());
 
-// 4. Garage
+// Garage
 var menu = Scenes.Garage();
 var details = menu.bikedetails.GetComponent<bikeDetailschange>();
 void Show(string step) {
@@ -67,7 +67,7 @@ menu.selectbike2();
 Frames(1f);
 Show("selectbike2, a second later");
 
-// 5. Buy or select
+// Buy or select
 menu.selectbike4();
 menu.buyselect();
 Show("buy with too few coins");
@@ -75,7 +75,7 @@ menu.selectbike2();
 menu.buyselect();
 Show("buy with enough coins");
 
-// 6. Watch a video
+// Watch a video
 menu.selectbike4();
 Application.internetReachability = NetworkReachability.NotReachable;
 menu.watchvideo();
@@ -88,7 +88,7 @@ Show("video with network");
 menu.buyselect();
 Console.WriteLine($"select: SelectedBike {PlayerPrefs.GetInt("SelectedBike")}, scene {SceneManager.GetActiveScene().name}");
 
-// 7. Scenes
+// Scenes
 Scenes.Garage().Gameplay();
 Console.WriteLine($"Gameplay: scene {SceneManager.GetActiveScene().name}");
 Scenes.Garage().Backtomainmenu();

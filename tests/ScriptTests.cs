@@ -6,8 +6,8 @@ using Xunit;
 // The stand-in engine keeps its state in statics.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests {
-	public JobTests() {
+public class ScriptTests {
+	public ScriptTests() {
 		SceneManager.LoadScene("Test");
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1f;
